@@ -18,7 +18,7 @@ void Start () {
 void OnTriggerEnter (Collider col) {
  if( col.gameObject.tag.Equals("Arrow")) {
  	if(Others.Length >=1){ 
-	(Others[0].GetComponent(typeof(AudioSource)) as AudioSource).audio.Play();
+	(Others[0].GetComponent(typeof(AudioSource)) as AudioSource).Play();
  		for (var i = 0; i < Others.Length; i++) {
 			var _animator = Others[i].GetComponent(typeof(Animator)) as Animator;
 			_animator.SetTrigger("alert");
@@ -29,7 +29,7 @@ void OnTriggerEnter (Collider col) {
 	var animator = beggars[j].GetComponent(typeof(Animator)) as Animator;
 	animator.SetTrigger("fail");
 	}
-	(GetComponent(typeof(AudioSource)) as AudioSource).audio.Play();
+	(GetComponent(typeof(AudioSource)) as AudioSource).Play();
 	}
 }
 

@@ -20,7 +20,6 @@ public class GameObject {
 public class Component {
 	public GameObject gameObject;
 	public Transform transform => gameObject.transform;
-	public AudioSource audio => GetComponent(typeof(AudioSource)) as AudioSource;
 	public Component GetComponent(Type type) => gameObject.GetComponent(type);
 }
 
