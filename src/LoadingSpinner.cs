@@ -20,7 +20,7 @@ void Update()
 // Only the angle update depends on loading; count advances every frame.
 if (loading)
 	rotAngle += rotSpeed * Time.deltaTime;
-	count += 1 * Time.deltaTime;
+	count += Time.deltaTime;
 	
 	// Once count passes timer, the showcase replaces this object, which stops Update.
 	if (count > timer)
